@@ -1,0 +1,11 @@
+namespace GooglePlayGames.BasicApi
+{
+	/// <summary>
+	/// Members start at 1, so a default value of 0 matches no member.
+	/// </summary>
+	public enum LeaderboardStart
+	{
+		TopScores = 1,
+		PlayerCentered
+	}
+}

@@ -1,0 +1,146 @@
+using UnityEngine;
+using DG.Tweening;
+
+/// <summary>
+/// One tile on a board with a row width of 6. moveable, set from outside, gives the allowed slide
+/// direction. A click animates the move, then swaps this tile with the empty slot in the grid's
+/// index arrays.
+/// </summary>
+public class Tile5 : MonoBehaviour
+{
+    public Grid5 grid;
+    public GameUI_Limit gameUI;
+    public float space;
+    public float tileSize;
+    public int index;
+    public GameObject cube;
+
+    private Vector3 scale;//우리 object size
+
+    private Vector2 indexMove;//user can move tile  
+    //up: (0,1), down: (0,-1), left: (-1,0), right: (1,0)
+    public Vector2 moveable = Vector2.right;
+    //move x: left or right
+    //- - move to left, + + move to right 
+    //u d
+    //p o
+    //down = negative, up = positive
+    //moveable = Vector2.zero -> everyway is impossible 
+    // Use this for initialization
+    void Start()
+    {
+        scale = transform.lossyScale;//우리의 object size의 scale 
+    }
+
+    void OnMouseDown()
+    {
+        // Clicks are dropped while a tile is moving or after game over, so moves never overlap and
+        // UpdateStatus runs once per move.
+        if (!Singleton<GameManager>.GetInstance().isMoving && !Singleton<GameManager>.GetInstance().isGameOver)//타일이 안 움직이고 있는 상황에서 
+        {
+            if (moveable != Vector2.zero)//움직일 수 있는 조건이 된다면 
+            {
+                // A blocked click plays its sound but does not start the game; only a movable
+                // click sets isStarted.
+                Singleton<SoundManager>.GetInstance().MakeMoveableTileSound();
+                //start game after user clicked tile
+                if (!Singleton<GameManager>.GetInstance().isStarted)
+                {
+                    Singleton<GameManager>.GetInstance().isStarted = true;
+                }
+
+                if (moveable.x > 0)//수평방향, 오른쪽으로 움직일 조건
+                {
+                    GoRight();
+                }
+                if (moveable.x < 0)//수평방향, 왼쪽으로 움직일 조건
+                {
+                    GoLeft();
+                }
+                //6x6 => +6(up), -6(down)
+                if (moveable.y > 0)//수직방향, 상방으로 움직일 조건
+                {
+                    GoUp();
+                }
+                if (moveable.y < 0)//수직방향, 하방으로 움직일 조건
+                {
+                    GoDown();
+                }
+                //한번에 1칸씩 움직이니까, x의 방향이 좌,우로 움직일 수 있거나, y의 방향이 상,하로 움직일 수 있는 경우임. 
+            }
+            else
+            {
+                Singleton<SoundManager>.GetInstance().MakeUnmovableTileSound();
+            }
+            // The touch effect is spawned for every accepted click and destroyed after 0.5 s.
+            GameObject clone = Instantiate(Resources.Load("TouchEffect5"), transform.position, Quaternion.identity) as GameObject;
+            Destroy(clone, .5f);
+        }
+    }
+
+    private void GoUp()//상방으로 어느 수치만큼 움직이는 함수
+    {
+        // One step is tileSize plus space times the world scale cached in Start. For example,
+        // tileSize 1, space 0.1 and scale 0.5 give 0.55 units.
+        Vector3 move = Vector3.up * (tileSize + space) * scale.y;
+        Go(move);
+        // The roll runs 0.4 s, as long as the slide. Resetting on completion keeps rotation from
+        // building up between moves.
+        cube.transform.DORotate(new Vector3(90, 0, 0), 0.4f, RotateMode.WorldAxisAdd).OnComplete(resetrotation);
+    }
+
+    private void GoDown()//하방으로 움직이는 함수
+    {
+        Vector3 move = Vector3.down * (tileSize + space) * scale.y;
+        Go(move);
+        cube.transform.DORotate(new Vector3(-90, 0, 0), 0.4f, RotateMode.WorldAxisAdd).OnComplete(resetrotation);
+    }
+
+    private void GoLeft()//좌방으로 움직이는 함수
+    {
+        Vector3 move = Vector3.left * (tileSize + space) * scale.x;
+        Go(move);
+        cube.transform.DORotate(new Vector3(0, 90, 0), 0.4f, RotateMode.WorldAxisAdd).OnComplete(resetrotation);
+    }
+
+    private void GoRight()//우방으로 움직이는 함수
+    {
+        Vector3 move = Vector3.right * (tileSize + space) * scale.x;
+        Go(move);
+        cube.transform.DORotate(new Vector3(0, -90, 0), 0.4f, RotateMode.WorldAxisAdd).OnComplete(resetrotation);
+    }
+    //타일들이 이동할때 실시간으로 정보를 재정립하지 않고 이동을 완료한 후 마지막에 재시간 정보 갱신
+    private void Go(Vector3 move)//타일의 위치를 재정립하는 함수
+    {
+        Vector3 destination = transform.position + move;//적어도 우리 타일은 움직이는 상황, 변하는 position을 destination에 저장
+        Singleton<GameManager>.GetInstance().isMoving = true;
+
+        //0.4초로 time정해지고, OnComplete()구문은 0.4초 후 UpdateStatus()실행
+        transform.DOMove(destination, 0.4f).OnComplete(UpdateStatus);//DOMove는 ()의 시간이 지나면 destination위치로 가게 함.
+    }
+    private void resetrotation()
+    {
+        cube.transform.rotation = Quaternion.Euler(0, 0, 0);
+    }
+    private void UpdateStatus()//Tile5에 정보를 지정하는 함수
+    {
+        int emptySpace = grid.indexes[grid.indexes.Length - 1];//마지막 칸 = empty space
+        //만약 index정보가 바껴있으면 바뀐 index정보를 우리의 정보를 이용해서 indexing을 함.
+        grid.indexes[grid.indexes.Length - 1] = index;
+        // This swaps the empty slot's entry with the entry holding this tile's cell. It reads
+        // invertIndexes and index before they change below, so the order must stay.
+        grid.indexes[grid.invertIndexes[index]] = emptySpace;
+        //마지막 칸에는 index값이 저장되어있고, empty space가 저장되어있던 값은
+        //invertIndex에서 원래 index값을 찾아서 원래 index값이 있었던 rotation위치에 저장됨.
+
+        grid.UpdateInverIndexes();
+
+        //tile이 움직인 방향에 따라 index를 바꿔줌. 좌우는 ±1, 상하는 ∓6.
+        index += (int)moveable.x - 6 * (int)moveable.y;
+        // index now uses a row width of 6: index 14 moving up becomes 8, moving left becomes 13.
+        // The grid is refreshed only once both index arrays match.
+        grid.UpdateStatus();//tile은 GameObject, rotation updating하는 것이라서 그에 대한 정보를 Grid5에 정의함. 
+        // Cleared last so the next click sees a finished move.
+        Singleton<GameManager>.GetInstance().isMoving = false;
+    }
+}
