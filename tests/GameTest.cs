@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The engine's state is static, as Unity's is: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts as a fresh launch of the game: no objects, no saved prefs, no one signed in,
+/// and the game's static fields at their first values.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    protected static int quits;
+
+    static GameTest()
+    {
+        Application.quitting += () => quits++;
+    }
+
+    protected GameTest()
+    {
+        EngineHost.Reset();
+        foreach (Type type in typeof(GameManager).Assembly.GetTypes().Where(t => t.Namespace == null && !t.ContainsGenericParameters && typeof(MonoBehaviour).IsAssignableFrom(t)))
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+            {
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        EngineHost.Reset();
+    }
+
+    protected static SoundManager Sound
+    {
+        get { return Singleton<SoundManager>.GetInstance(); }
+    }
+
+    protected static string SceneName
+    {
+        get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; }
+    }
+
+    /// <summary>
+    /// The component on a new object, with each of its public GameObject fields set to a new
+    /// object of that name, shown when shown(name) says so.
+    /// </summary>
+    protected static T Make<T>(Func<string, bool> shown = null) where T : MonoBehaviour
+    {
+        T component = new GameObject(typeof(T).Name).AddComponent<T>();
+        foreach (FieldInfo field in typeof(T).GetFields().Where(f => f.FieldType == typeof(GameObject)))
+        {
+            GameObject part = new GameObject(field.Name);
+            part.SetActive(shown != null && shown(field.Name));
+            field.SetValue(component, part);
+        }
+        return component;
+    }
+
+    protected static GameObject Part(object component, string field)
+    {
+        return (GameObject)component.GetType().GetField(field).GetValue(component);
+    }
+
+    protected static void Tap(Component component)
+    {
+        component.gameObject.SendMessage("OnMouseDown");
+    }
+
+    protected static void Call(object component, string method)
+    {
+        component.GetType().GetMethod(method).Invoke(component, null);
+    }
+
+    protected static string Printed(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter printed = new StringWriter();
+        Console.SetOut(printed);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return printed.ToString();
+    }
+
+    /// <summary>
+    /// An angle in degrees as eulerAngles gives it, from 0 up to 360, to a thousandth.
+    /// </summary>
+    protected static void AssertAngle(float expected, float actual)
+    {
+        Assert.InRange(((actual - expected) % 360 + 540) % 360 - 180, -0.001f, 0.001f);
+    }
+}
