@@ -18,6 +18,8 @@ public static class Program
     {
         SceneManager.sceneLoaded += OnSceneLoaded;
         SceneManager.LoadScene(args.Length > 0 ? args[0] : "Stage_3_1");
+        // A name not in the build list loads nothing.
+        running = running && StageScene.tiles != null;
         if (running)
         {
             Show();
