@@ -88,7 +88,9 @@ public class GameUI_Challenge : MonoBehaviour
     }
     public void Onhint()
     {
-        // Sets the same flags and timeScale as Pause, without showing the pause panel.
+        // Sets the same flags and timeScale as Pause, without showing the pause panel, and marks
+        // when it began, so OnResume leaves the hint's time out as it does a pause's.
+        timeOnPause = System.DateTime.Now;
         Singleton<GameManager>.GetInstance().hint();
     }
     public void OnResume()

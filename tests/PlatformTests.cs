@@ -63,10 +63,9 @@ public class PlatformTests : GameTest
         PlayerPrefs.SetInt("TotalScore", 220);
         LeaderBoard board = new GameObject("LeaderBoard").AddComponent<LeaderBoard>();
         EngineHost.RunFrame(0f);
-        board.ReportAchievementScore();
+        Assert.Contains("Achievements UI shown", Printed(board.ReportAchievementScore));
         PlayGamesPlatform platform = (PlayGamesPlatform)Social.Active;
         Assert.Equal(new[] { "ACHIEVEMENT_ID_1", "ACHIEVEMENT_ID_2", "ACHIEVEMENT_ID_3", "ACHIEVEMENT_ID_4" }, platform.reportedProgress.Keys);
         Assert.All(platform.reportedProgress.Values, progress => Assert.Equal(100, progress));
-        Assert.Equal(1, platform.achievementsShown);
     }
 }

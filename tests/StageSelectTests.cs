@@ -20,7 +20,7 @@ public class StageSelectTests : GameTest
         return (bool)button.GetField("isunlock").GetValue(null);
     }
 
-    static StageManagerMain Main(int score)
+    static StageManagerMain MainSelect(int score)
     {
         EngineHost.Reset();
         PlayerPrefs.SetInt("TotalScore", score);
@@ -32,7 +32,7 @@ public class StageSelectTests : GameTest
     [Fact]
     public void MainSelectUnlocksEasyOnlyAtZero()
     {
-        StageManagerMain main = Main(0);
+        StageManagerMain main = MainSelect(0);
         Assert.True(main.easybutton.activeSelf && Button_3x3.isunlock);
         Assert.False(main.normalbutton.activeSelf || main.hardbutton.activeSelf || main.challengebutton.activeSelf);
         Assert.True(main.normalgray.activeSelf && main.hardgray.activeSelf && main.challengegray.activeSelf);
@@ -46,7 +46,7 @@ public class StageSelectTests : GameTest
     {
         foreach (int score in new[] { 49, 50, 69, 70, 219, 220 })
         {
-            StageManagerMain main = Main(score);
+            StageManagerMain main = MainSelect(score);
             Assert.Equal(score >= 50, main.challengebutton.activeSelf && !main.challengegray.activeSelf && Button_Challenge.isunlock);
             Assert.Equal(score >= 70, main.normalbutton.activeSelf && !main.normalgray.activeSelf && Button_4x4.isunlock);
             Assert.Equal(score >= 220, main.hardbutton.activeSelf && !main.hardgray.activeSelf && Button_6x6.isunlock);

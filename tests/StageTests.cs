@@ -274,16 +274,21 @@ public class StageTests : GameTest
     {
         GameUI_Challenge ui = Challenge(2);
         TapHomeward();
+        ui.Onhint();
+        Assert.Equal(0f, Time.timeScale);
+        Thread.Sleep(200);
+        ui.OnResume();
+        Assert.Equal(1f, Time.timeScale);
         ui.OnPause();
         Assert.True(ui.PausePanel.activeSelf);
         Assert.Equal(0f, Time.timeScale);
-        Thread.Sleep(300);
+        Thread.Sleep(200);
         ui.OnResume();
         Assert.False(ui.PausePanel.activeSelf);
         Assert.Equal(1f, Time.timeScale);
         TapHomeward();
         Assert.True(ui.gameOverPanel.activeSelf);
-        Assert.InRange(PlayerPrefs.GetInt("BestTime"), 0, 299);
+        Assert.InRange(PlayerPrefs.GetInt("BestTime"), 0, 199);
     }
 
     [Fact]

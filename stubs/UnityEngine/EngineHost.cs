@@ -76,6 +76,7 @@ namespace UnityEngine
                 Object.Destroy(gameObject);
             }
             destroyLater.Clear();
+            // With every transform gone, a step of no time drops every tween.
             DG.Tweening.DOTween.Update(0);
             Time.timeScale = 1f;
             Time.deltaTime = 0f;

@@ -73,7 +73,6 @@ namespace UnityEngine.SocialPlatforms
         readonly LocalUser user = new LocalUser();
         public readonly Dictionary<string, double> reportedProgress = new Dictionary<string, double>();
         public readonly Dictionary<string, long> reportedScores = new Dictionary<string, long>();
-        public int achievementsShown;
 
         public ILocalUser localUser
         {
@@ -100,7 +99,6 @@ namespace UnityEngine.SocialPlatforms
 
         public void ShowAchievementsUI()
         {
-            achievementsShown++;
             Debug.Log("Achievements UI shown");
         }
 
