@@ -74,11 +74,6 @@ public abstract class GameTest : IDisposable
         component.gameObject.SendMessage("OnMouseDown");
     }
 
-    protected static void Call(object component, string method)
-    {
-        component.GetType().GetMethod(method).Invoke(component, null);
-    }
-
     protected static string Printed(Action action)
     {
         TextWriter console = Console.Out;

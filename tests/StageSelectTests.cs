@@ -81,8 +81,8 @@ public class StageSelectTests : GameTest
                 Tap(other);
             }
             EngineHost.Run(0.3f);
-            Assert.NotEqual(new Vector3(0, 0, 0), ButtonObject(first).transform.position);
-            Assert.All(all.Where(button => button != first), other => Assert.Equal(new Vector3(0, 0, 0), ButtonObject(other).transform.position));
+            Assert.NotEqual(new Vector3(0, 0, 0), Parts(first)[0].transform.position);
+            Assert.All(all.Where(button => button != first), other => Assert.Equal(new Vector3(0, 0, 0), Parts(other)[0].transform.position));
             Assert.Equal("StageSelect", SceneName);
             EngineHost.Run(0.15f);
             Assert.Equal(tapped.scene, SceneName);
@@ -109,9 +109,12 @@ public class StageSelectTests : GameTest
         return button;
     }
 
-    static GameObject ButtonObject(MonoBehaviour button)
+    /// <summary>
+    /// The button's object, play option and pointer.
+    /// </summary>
+    static GameObject[] Parts(MonoBehaviour button)
     {
-        return (GameObject)button.GetType().GetFields().First(f => f.FieldType == typeof(GameObject)).GetValue(button);
+        return button.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)).Select(f => (GameObject)f.GetValue(button)).ToArray();
     }
 
     [Fact]
@@ -131,7 +134,7 @@ public class StageSelectTests : GameTest
             EngineHost.RunFrame(0f);
             foreach (MonoBehaviour button in buttons)
             {
-                GameObject[] parts = button.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)).Select(f => (GameObject)f.GetValue(button)).ToArray();
+                GameObject[] parts = Parts(button);
                 bool trophy = button is Button_Trophy;
                 Tap(button);
                 EngineHost.Run(0.5f);
