@@ -33,6 +33,11 @@ public static class Program
                 Show();
             }
         }
+        // The end of input, or quit, is the game quitting, which writes the prefs.
+        if (running)
+        {
+            Application.Quit();
+        }
     }
 
     static void OnSceneLoaded(Scene scene, LoadSceneMode mode)

@@ -267,6 +267,9 @@ public class StageTests : GameTest
         Assert.Equal(string.Format("00:00:{0:00}", best / 10), ui.scoreTimeText.text);
         Assert.Equal(best, ((PlayGamesPlatform)Social.Active).reportedScores["YOUR_LEADERBOARD_ID"]);
         Assert.Contains("YOUR_LEADERBOARD_ID", Printed(ui.showleaderboard));
+        // Quitting writes the prefs, so the next launch shows this best time at start.
+        Application.Quit();
+        Assert.Contains("BestTime=" + best, System.IO.File.ReadAllLines("PlayerPrefs.txt"));
     }
 
     [Fact]

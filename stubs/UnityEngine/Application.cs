@@ -1,5 +1,5 @@
-// Stand-in for Unity's Application: scene loads by the old names, and Quit, which only raises
-// quitting, since there is no player window to close.
+// Stand-in for Unity's Application: scene loads by the old names, and Quit, which writes the prefs
+// as Unity does when the player quits, then raises quitting, since there is no player window to close.
 using System;
 using UnityEngine.SceneManagement;
 
@@ -26,6 +26,7 @@ namespace UnityEngine
 
         public static void Quit()
         {
+            PlayerPrefs.Save();
             quitting?.Invoke();
         }
     }

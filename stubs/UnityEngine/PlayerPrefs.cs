@@ -1,5 +1,5 @@
-// Stand-in for Unity's PlayerPrefs. Save writes the values to PlayerPrefs.txt in the working
-// folder, one "key=value" a line; the first read loads that file.
+// Stand-in for Unity's PlayerPrefs. Save, and Application.Quit as in Unity, write the values to
+// PlayerPrefs.txt in the working folder, one "key=value" a line; the first read loads that file.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
