@@ -1,37 +1,63 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Plays a stage scene from a terminal, doing Unity's part: loads the scene, creates its objects,
-/// runs frames of 1/60 s and passes taps and button presses on. Commands, one a line: a tile's
-/// number, wait S, pause, hint, resume, start, restart, next, quit.
+/// Plays the game from a terminal, doing Unity's part: loads a scene (the first of the build list
+/// unless one is named), creates the objects of each scene that loads, runs frames of 1/60 s and
+/// passes taps, button presses and drags on. Commands, one a line: tap NAME, press METHOD, drag D,
+/// wait S, quit; on a stage also a tile's number, pause, hint, resume, start, restart, next.
 /// </summary>
 public static class Program
 {
     const float Frame = 1f / 60f;
     const int Slides = 4;
-    static bool running = true;
+    static bool running = true, opened;
+    static Dictionary<GameObject, (bool shown, Vector3 position, Vector3 angles)> seen;
 
     public static void Main(string[] args)
     {
         SceneManager.sceneLoaded += OnSceneLoaded;
-        SceneManager.LoadScene(args.Length > 0 ? args[0] : "Stage_3_1");
-        // A name not in the build list loads nothing.
-        running = running && StageScene.tiles != null;
-        if (running)
+        Application.quitting += () => running = false;
+        AudioSource.played += source =>
         {
-            Show();
+            if (source.volume > 0)
+            {
+                Console.WriteLine("sound " + source.clip.name);
+            }
+        };
+        if (args.Length > 0)
+        {
+            SceneManager.LoadScene(args[0]);
         }
+        else
+        {
+            SceneManager.LoadScene(0);
+        }
+        // A name not in the build list loads nothing.
+        if (!opened)
+        {
+            return;
+        }
+        Settle();
+        Show();
         string line;
         while (running && (line = Console.ReadLine()) != null && line.Trim() != "quit")
         {
-            Do(line.Trim().Split(' '));
-            if (running)
+            try
             {
-                Show();
+                Do(line.Trim().Split(' '));
+                Settle();
             }
+            catch (Exception e)
+            {
+                // As Unity logs what a script throws, and goes on.
+                Console.WriteLine(e.GetType().Name + ": " + e.Message);
+            }
+            Show();
         }
         // The end of input, or quit, is the game quitting, which writes the prefs.
         if (running)
@@ -44,17 +70,28 @@ public static class Program
     {
         if (!StageScene.Create(scene, Slides))
         {
-            Console.WriteLine(scene.name);
-            running = false;
-            return;
+            Scenes.Create(scene);
         }
-        EngineHost.RunFrame(Frame);
+        opened = true;
+    }
+
+    /// <summary>
+    /// The scripts of a scene that has loaded, or of an object just shown, start in a frame after,
+    /// as in Unity, before a player can tap.
+    /// </summary>
+    static void Settle()
+    {
+        while (EngineHost.objects.Any(o => o.activeSelf && o.components.OfType<MonoBehaviour>().Any(script => !script.started)))
+        {
+            EngineHost.RunFrame(Frame);
+        }
     }
 
     static void Do(string[] command)
     {
         int tile;
-        if (int.TryParse(command[0], out tile) && tile >= 1 && tile <= StageScene.tiles.Length)
+        string argument = command.Length > 1 ? command[1] : null;
+        if (StageScene.gameUI != null && int.TryParse(command[0], out tile) && tile >= 1 && tile <= StageScene.tiles.Length)
         {
             StageScene.tiles[tile - 1].gameObject.SendMessage("OnMouseDown");
             for (int i = 0; i < 60 && Singleton<GameManager>.GetInstance().isMoving && !Singleton<GameManager>.GetInstance().isPause; i++)
@@ -62,15 +99,40 @@ public static class Program
                 EngineHost.RunFrame(Frame);
             }
         }
-        else if (command[0] == "wait" && command.Length > 1)
+        else if (command[0] == "tap" && argument != null)
         {
-            EngineHost.Run(float.Parse(command[1]), Frame);
+            GameObject tapped = EngineHost.objects.FirstOrDefault(o => o.name == argument && o.activeSelf);
+            if (tapped == null)
+            {
+                Console.WriteLine(argument + " is not shown here: nothing happens");
+                return;
+            }
+            tapped.SendMessage("OnMouseDown");
         }
-        else if (command[0] == "pause" || command[0] == "hint" || command[0] == "resume")
+        else if (command[0] == "press" && argument != null)
+        {
+            Press(argument);
+        }
+        else if (command[0] == "drag" && argument != null)
+        {
+            SpinWithMouse1 spin = UnityEngine.Object.FindObjectOfType<SpinWithMouse1>();
+            if (spin == null)
+            {
+                Console.WriteLine("nothing to drag here");
+                return;
+            }
+            UICamera.currentTouch = new UICamera.MouseOrTouch();
+            spin.gameObject.SendMessage("OnDrag", new Vector3(0, 0, float.Parse(argument)));
+        }
+        else if (command[0] == "wait" && argument != null)
+        {
+            EngineHost.Run(float.Parse(argument), Frame);
+        }
+        else if (StageScene.gameUI != null && (command[0] == "pause" || command[0] == "hint" || command[0] == "resume"))
         {
             StageScene.gameUI.gameObject.SendMessage(command[0] == "hint" ? "Onhint" : command[0] == "pause" ? "OnPause" : "OnResume");
         }
-        else if (command[0] == "start")
+        else if (StageScene.gameUI != null && command[0] == "start")
         {
             StageScene.gameUI.gameObject.SendMessage("hidestartbutton");
             StageScene.gameUI.gameObject.SendMessage("showpausebutton");
@@ -85,16 +147,83 @@ public static class Program
         }
         else
         {
-            Console.WriteLine("commands: a tile's number, wait S, pause, hint, resume, start, restart, next, quit");
+            Console.WriteLine("commands: tap NAME, press METHOD, drag D, wait S, quit; on a stage a tile's number, pause, hint, resume, start, restart, next");
         }
     }
 
     /// <summary>
-    /// The scene, the board (tiles by number, . for the empty cell), the clock and the panels shown.
+    /// A UI button's press: the public method of that name, without arguments, on the first
+    /// component of the scene that has one.
+    /// </summary>
+    static void Press(string method)
+    {
+        foreach (MonoBehaviour component in EngineHost.objects.SelectMany(o => o.components).OfType<MonoBehaviour>())
+        {
+            MethodInfo handler = component.GetType().GetMethod(method, Type.EmptyTypes);
+            if (handler != null)
+            {
+                handler.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
+                return;
+            }
+        }
+        Console.WriteLine("no button here calls " + method);
+    }
+
+    static Dictionary<GameObject, (bool shown, Vector3 position, Vector3 angles)> Look()
+    {
+        return EngineHost.objects.ToDictionary(o => o, o => (o.activeSelf, o.transform.position, o.transform.rotation.eulerAngles), (IEqualityComparer<GameObject>)ReferenceEqualityComparer.Instance);
+    }
+
+    /// <summary>
+    /// The scene's name, then what is shown in a scene just opened, or else what changed since the
+    /// last command: each object shown, hidden or gone, each shown one that moved or turned; for a
+    /// stage, its board.
     /// </summary>
     static void Show()
     {
         Console.WriteLine("== " + SceneManager.GetActiveScene().name);
+        var now = Look();
+        if (opened && StageScene.gameUI == null)
+        {
+            Console.WriteLine("shown: " + string.Join(", ", now.Where(o => o.Value.shown).Select(o => o.Key.name)));
+        }
+        else if (!opened)
+        {
+            foreach (var gone in seen.Where(o => o.Value.shown && !now.ContainsKey(o.Key)))
+            {
+                Console.WriteLine(gone.Key.name + " gone");
+            }
+            foreach (var o in now)
+            {
+                (bool shown, Vector3 position, Vector3 angles) before;
+                bool known = seen.TryGetValue(o.Key, out before);
+                if (o.Value.shown != (known && before.shown))
+                {
+                    Console.WriteLine(o.Key.name + (o.Value.shown ? " shown" : " hidden"));
+                }
+                if (known && o.Value.shown && o.Value.position != before.position)
+                {
+                    Console.WriteLine(o.Key.name + " moved to " + o.Value.position);
+                }
+                if (known && o.Value.shown && o.Value.angles != before.angles)
+                {
+                    Console.WriteLine(o.Key.name + " turned to " + o.Value.angles);
+                }
+            }
+        }
+        opened = false;
+        seen = now;
+        if (StageScene.gameUI != null)
+        {
+            Board();
+        }
+    }
+
+    /// <summary>
+    /// A stage's board (tiles by number, . for the empty cell), its clock and the panels shown.
+    /// </summary>
+    static void Board()
+    {
         int[] indexes = StageScene.indexes();
         int size = (int)Math.Sqrt(indexes.Length);
         for (int row = 0; row < size; row++)

@@ -111,7 +111,7 @@ public static class StageScene
         return (GameUI_Challenge)(gameUI = ui);
     }
 
-    static GameObject Part(string name, bool active)
+    internal static GameObject Part(string name, bool active)
     {
         GameObject part = new GameObject(name);
         part.SetActive(active);
@@ -119,7 +119,8 @@ public static class StageScene
     }
 
     /// <summary>
-    /// The grid and its tiles, tile k with its cube in cells[k], where the scene would put it.
+    /// The grid and its tiles, tile k (named Tile&lt;k + 1&gt;, the number the board shows) with its
+    /// cube in cells[k], where the scene would put it.
     /// </summary>
     public static TGrid Board<TGrid, TTile>(MonoBehaviour ui, int size, int[] cells) where TGrid : Grid<TTile> where TTile : MonoBehaviour
     {
@@ -127,7 +128,7 @@ public static class StageScene
         TTile[] boardTiles = new TTile[size * size - 1];
         for (int k = 0; k < boardTiles.Length; k++)
         {
-            GameObject tile = new GameObject("Tile" + k);
+            GameObject tile = new GameObject("Tile" + (k + 1));
             tile.transform.position = new Vector3(cells[k] % size * (TileSize + Space), -(cells[k] / size) * (TileSize + Space), 0);
             boardTiles[k] = tile.AddComponent<TTile>();
             Set(boardTiles[k], "grid", grid);
@@ -135,7 +136,7 @@ public static class StageScene
             Set(boardTiles[k], "tileSize", TileSize);
             Set(boardTiles[k], "space", Space);
             Set(boardTiles[k], "index", cells[k]);
-            Set(boardTiles[k], "cube", new GameObject("Cube" + k));
+            Set(boardTiles[k], "cube", new GameObject("Cube" + (k + 1)));
         }
         grid.tiles = boardTiles;
         Set(grid, "gameUI", ui);

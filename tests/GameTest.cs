@@ -48,22 +48,6 @@ public abstract class GameTest : IDisposable
         get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; }
     }
 
-    /// <summary>
-    /// The component on a new object, with each of its public GameObject fields set to a new
-    /// object of that name, shown when shown(name) says so.
-    /// </summary>
-    protected static T Make<T>(Func<string, bool> shown = null) where T : MonoBehaviour
-    {
-        T component = new GameObject(typeof(T).Name).AddComponent<T>();
-        foreach (FieldInfo field in typeof(T).GetFields().Where(f => f.FieldType == typeof(GameObject)))
-        {
-            GameObject part = new GameObject(field.Name);
-            part.SetActive(shown != null && shown(field.Name));
-            field.SetValue(component, part);
-        }
-        return component;
-    }
-
     protected static GameObject Part(object component, string field)
     {
         return (GameObject)component.GetType().GetField(field).GetValue(component);

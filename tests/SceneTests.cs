@@ -19,7 +19,7 @@ public class SceneTests : GameTest
     public void IntroShowsTheVillageStepByStep()
     {
         Managers();
-        Intro intro = Make<Intro>(name => name == "titleLabel");
+        Intro intro = Scenes.Make<Intro>(name => name == "titleLabel");
         TweenPosition title = intro.titleLabel.AddComponent<TweenPosition>();
         title.to = new Vector3(0, 10, 0);
         title.duration = 0.5f;
@@ -51,7 +51,7 @@ public class SceneTests : GameTest
     public void QuitPopupStopsTime()
     {
         Managers();
-        Intro intro = Make<Intro>();
+        Intro intro = Scenes.Make<Intro>();
         intro.titleLabel.AddComponent<TweenPosition>();
         intro.openquitpopup();
         Assert.True(intro.quitpopup.activeSelf);
@@ -62,7 +62,7 @@ public class SceneTests : GameTest
         Assert.False(intro.quitpopup.activeSelf);
         Assert.Equal(1f, Time.timeScale);
 
-        Lobby lobby = Make<Lobby>();
+        Lobby lobby = Scenes.Make<Lobby>();
         lobby.openquitpopup();
         Assert.True(lobby.quitpopup.activeSelf);
         Assert.Equal(0f, Time.timeScale);
@@ -94,7 +94,7 @@ public class SceneTests : GameTest
         {
             EngineHost.Reset();
             PlayerPrefs.SetInt("TotalScore", score);
-            VillageManager village = Make<VillageManager>();
+            VillageManager village = Scenes.Make<VillageManager>();
             EngineHost.RunFrame(0f);
             var fields = typeof(VillageManager).GetFields().Where(f => f.FieldType == typeof(GameObject)).ToArray();
             Assert.Equal(29, fields.Length);
@@ -109,7 +109,7 @@ public class SceneTests : GameTest
     public void TutorialPlaysThroughToTheCompletePanel()
     {
         Managers();
-        Tutorial tutorial = Make<Tutorial>();
+        Tutorial tutorial = Scenes.Make<Tutorial>();
         EngineHost.Run(0.1f);
         Assert.True(tutorial.startfade.activeSelf);
         EngineHost.Run(2.2f);

@@ -24,7 +24,7 @@ public class StageSelectTests : GameTest
     {
         EngineHost.Reset();
         PlayerPrefs.SetInt("TotalScore", score);
-        StageManagerMain main = Make<StageManagerMain>(name => name.EndsWith("gray"));
+        StageManagerMain main = Scenes.Make<StageManagerMain>(name => name.EndsWith("gray"));
         EngineHost.RunFrame(0f);
         return main;
     }
@@ -50,8 +50,8 @@ public class StageSelectTests : GameTest
             Assert.Equal(score >= 50, main.challengebutton.activeSelf && !main.challengegray.activeSelf && Button_Challenge.isunlock);
             Assert.Equal(score >= 70, main.normalbutton.activeSelf && !main.normalgray.activeSelf && Button_4x4.isunlock);
             Assert.Equal(score >= 220, main.hardbutton.activeSelf && !main.hardgray.activeSelf && Button_6x6.isunlock);
-            StageManager3x3 select3x3 = Make<StageManager3x3>();
-            StageManager4x4 select4x4 = Make<StageManager4x4>();
+            StageManager3x3 select3x3 = Scenes.Make<StageManager3x3>();
+            StageManager4x4 select4x4 = Scenes.Make<StageManager4x4>();
             EngineHost.RunFrame(0f);
             Assert.Equal(score >= 70, select3x3.nextbutton.activeSelf);
             Assert.Equal(score >= 220, select4x4.nextbutton.activeSelf);
@@ -68,11 +68,8 @@ public class StageSelectTests : GameTest
         };
         foreach (var tapped in buttons)
         {
-            EngineHost.Reset();
-            SceneManager.LoadScene("StageSelect");
-            StageScene.Managers();
-            MonoBehaviour[] all = buttons.Select(button => AddButton(button.type)).ToArray();
-            EngineHost.RunFrame(0f);
+            Open("StageSelect", 220);
+            MonoBehaviour[] all = buttons.Select(button => Find(button.type)).ToArray();
             MonoBehaviour first = all.Single(button => button.GetType() == tapped.type);
             Tap(first);
             Assert.Same(Sound.click, Sound.mySources.clip);
@@ -81,8 +78,8 @@ public class StageSelectTests : GameTest
                 Tap(other);
             }
             EngineHost.Run(0.3f);
-            Assert.NotEqual(new Vector3(0, 0, 0), Parts(first)[0].transform.position);
-            Assert.All(all.Where(button => button != first), other => Assert.Equal(new Vector3(0, 0, 0), Parts(other)[0].transform.position));
+            Assert.NotEqual(new Vector3(0, 0, 0), first.transform.position);
+            Assert.All(all.Where(button => button != first), other => Assert.Equal(new Vector3(0, 0, 0), other.transform.position));
             Assert.Equal("StageSelect", SceneName);
             EngineHost.Run(0.15f);
             Assert.Equal(tapped.scene, SceneName);
@@ -90,23 +87,22 @@ public class StageSelectTests : GameTest
     }
 
     /// <summary>
-    /// The button on a new object, unlocked: the object it moves, then its play option and pointer
-    /// (hidden), as its fields are declared.
+    /// The scene as the example opens it, on the given saved score, with its scripts started: the
+    /// manager's Start shows the unlocked buttons, and theirs start in the next frame.
     /// </summary>
-    static MonoBehaviour AddButton(Type type)
+    static void Open(string scene, int score)
     {
-        GameObject gameObject = new GameObject(type.Name);
-        MonoBehaviour button = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(gameObject, null);
-        FieldInfo[] fields = type.GetFields().Where(f => f.FieldType == typeof(GameObject)).ToArray();
-        fields[0].SetValue(button, gameObject);
-        foreach (FieldInfo field in fields.Skip(1))
-        {
-            GameObject part = new GameObject(field.Name);
-            part.SetActive(false);
-            field.SetValue(button, part);
-        }
-        type.GetMethod("unlock").Invoke(null, null);
-        return button;
+        EngineHost.Reset();
+        PlayerPrefs.SetInt("TotalScore", score);
+        SceneManager.LoadScene(scene);
+        Scenes.Create(SceneManager.GetActiveScene());
+        EngineHost.RunFrame(0f);
+        EngineHost.RunFrame(0f);
+    }
+
+    static MonoBehaviour Find(Type button)
+    {
+        return (MonoBehaviour)UnityEngine.Object.FindObjectOfType(button);
     }
 
     /// <summary>
@@ -126,12 +122,10 @@ public class StageSelectTests : GameTest
             new[] { "House1", "Temple", "CityHall", "Condo1", "Kindergarten", "House4", "Building1", "Dock", "PizzaStore", "Condo2", "House3", "Building2", "Hotel", "Hospital", "Building3" },
             new[] { "Ship", "FireHouse", "School", "Windmill", "Balloon", "Airplane", "Trophy" },
         };
-        foreach (string[] group in groups)
+        for (int g = 0; g < groups.Length; g++)
         {
-            EngineHost.Reset();
-            StageScene.Managers();
-            MonoBehaviour[] buttons = group.Select(name => AddButton(Button(name))).ToArray();
-            EngineHost.RunFrame(0f);
+            Open(new[] { "StageSelect_3x3", "StageSelect_4x4", "StageSelect_6x6" }[g], 290);
+            MonoBehaviour[] buttons = groups[g].Select(name => Find(Button(name))).ToArray();
             foreach (MonoBehaviour button in buttons)
             {
                 GameObject[] parts = Parts(button);
@@ -156,7 +150,7 @@ public class StageSelectTests : GameTest
     static void SelectShowsAndLoads<T>(int score, int first, string[] buildings, string[] scenes) where T : MonoBehaviour
     {
         PlayerPrefs.SetInt("TotalScore", score);
-        T manager = Make<T>(name => name.EndsWith("gray"));
+        T manager = Scenes.Make<T>(name => name.EndsWith("gray"));
         EngineHost.RunFrame(0f);
         for (int i = 0; i < buildings.Length; i++)
         {
