@@ -18,16 +18,18 @@ public class GameManager : Singleton<GameManager>
 	public void Restart()
 	{
 		isGameOver = false;
+		isPause = false;
 		isMoving = false;
 		isStarted = false;
+		Time.timeScale = 1;
 		Application.LoadLevel(stage);
 	}
 	public void Pause()
 	{
 		isPause = true;
 		isMoving = true;
-		// A timeScale of zero halts scaled time until Resume, Quit or one of the scene methods
-		// below sets it back to 1.
+		// A timeScale of zero halts scaled time until Resume, Restart, Quit or one of the scene
+		// methods below sets it back to 1.
 		Time.timeScale = 0;
 	}
     public void hint()

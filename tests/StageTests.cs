@@ -315,10 +315,10 @@ public class StageTests : GameTest
     {
         SceneManager.LoadScene("Stage_3_3");
         GameManager manager = new GameObject("GameManager").AddComponent<GameManager>();
-        // Quit and the scene methods that leave a stage set timeScale back to 1.
+        // Restart, Quit and the scene methods that leave a stage set timeScale back to 1.
         var steps = new (System.Action press, string scene, float timeScale)[]
         {
-            (manager.Restart, "Stage_3_3", 0), (manager.loadnextstage, "Stage_3_4", 0), (manager.Quit, "Lobby", 1),
+            (manager.Restart, "Stage_3_3", 1), (manager.loadnextstage, "Stage_3_4", 0), (manager.Quit, "Lobby", 1),
             (manager.govalley, "SlidingValley", 1), (manager.golobby, "Lobby", 1), (manager.stageselect, "StageSelect", 1),
             (manager.loadintro, "Intro", 0), (manager.loadtutorial, "Tuto", 0),
         };
