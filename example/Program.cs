@@ -122,7 +122,7 @@ public static class Program
                 return;
             }
             UICamera.currentTouch = new UICamera.MouseOrTouch();
-            spin.gameObject.SendMessage("OnDrag", new Vector3(0, 0, float.Parse(argument)));
+            spin.gameObject.SendMessage("OnDrag", new Vector2(float.Parse(argument), 0));
         }
         else if (command[0] == "wait" && argument != null)
         {

@@ -34,20 +34,20 @@ public class SpinWithMouse1 : MonoBehaviour
 	/// Rotate the target around its vertical axis while it's being dragged.
 	/// </summary>
 
-	void OnDrag (Vector3 delta)
+	void OnDrag (Vector2 delta)
 	{
 		// Clearing the click notification stops this drag from also counting as a click.
 		UICamera.currentTouch.clickNotification = UICamera.ClickNotification.None;
 		float k = 0.5f;
 		if (target != null)
 		{
-			// Left-multiplying turns about the parent's vertical axis; delta.z of 10 at speed 1
+			// Left-multiplying turns about the parent's vertical axis; delta.x of 10 at speed 1
 			// turns -5 degrees.
-			target.localRotation = Quaternion.Euler(0f, delta.z * -k * speed, 0f) * target.localRotation;
+			target.localRotation = Quaternion.Euler(0f, delta.x * -k * speed, 0f) * target.localRotation;
 		}
 		else
 		{
-			mTrans.localRotation = Quaternion.Euler(0f, delta.z * -k * speed, 0f) * mTrans.localRotation;
+			mTrans.localRotation = Quaternion.Euler(0f, delta.x * -k * speed, 0f) * mTrans.localRotation;
 		}
 	}
 }

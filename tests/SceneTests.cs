@@ -169,13 +169,13 @@ public class SceneTests : GameTest
         SpinWithMouse1 spin = new GameObject("Spin").AddComponent<SpinWithMouse1>();
         EngineHost.RunFrame(0f);
         UICamera.currentTouch = new UICamera.MouseOrTouch();
-        spin.gameObject.SendMessage("OnDrag", new Vector3(0, 0, 10));
+        spin.gameObject.SendMessage("OnDrag", new Vector2(10, 0));
         Assert.Equal(UICamera.ClickNotification.None, UICamera.currentTouch.clickNotification);
         AssertAngle(-5, spin.transform.localRotation.eulerAngles.y);
 
         spin.target = new GameObject("Target").transform;
         spin.speed = 2;
-        spin.gameObject.SendMessage("OnDrag", new Vector3(0, 0, 10));
+        spin.gameObject.SendMessage("OnDrag", new Vector2(10, 0));
         AssertAngle(-10, spin.target.localRotation.eulerAngles.y);
         AssertAngle(-5, spin.transform.localRotation.eulerAngles.y);
     }
