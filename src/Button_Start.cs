@@ -13,6 +13,8 @@ using DG.Tweening.Plugins.Options;
 public class Button_Start : MonoBehaviour
 {
 	public GameObject startButton;
+	// Cleared by the first tap, so a second tap queues no second rise, turn and scene load.
+	private bool canmove = true;
 
 	public void OnMouseDown()
 	{
@@ -20,10 +22,12 @@ public class Button_Start : MonoBehaviour
 	}
 	public void moveup()
 	{
-        
+        if (canmove)
+        {
+            canmove = false;
             startButton.transform.DOMove(new Vector3(0f, 23f, 34f), 0.4f).OnComplete(rotate);
-        Singleton<SoundManager>.GetInstance().MakeClickSound();
-        
+            Singleton<SoundManager>.GetInstance().MakeClickSound();
+        }
 	}
 
     public void rotate()
