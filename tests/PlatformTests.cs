@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Jobs 1, 2 and 19: sign-in, log-out and achievements, through the Play Games stand-in.
+/// Sign-in, log-out and achievements, through the Play Games stand-in.
 /// </summary>
 public class PlatformTests : GameTest
 {

@@ -4,8 +4,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Jobs 3 to 5, 18 and 20 to 24: the intro, its buttons, the village, the tutorial, sound, the view
-/// and the stage shortcuts.
+/// The intro, its buttons, the village, the tutorial, sound, the view and the stage shortcuts.
 /// </summary>
 public class SceneTests : GameTest
 {

@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Jobs 6 to 11: the stage selects, their unlocks by the saved score, and their buttons.
+/// The stage selects, their unlocks by the saved score, and their buttons.
 /// </summary>
 public class StageSelectTests : GameTest
 {

@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Jobs 12 to 17: the stages, their boards, clocks and navigation.
+/// The stages, their boards, clocks and navigation.
 /// </summary>
 public class StageTests : GameTest
 {
