@@ -27,11 +27,11 @@ public abstract class Grid<TTile> : MonoBehaviour where TTile : MonoBehaviour
             taken[indexes[k]] = true;
         }
         indexes[indexes.Length - 1] = System.Array.IndexOf(taken, false);
-        UpdateInverIndexes();
+        UpdateInvertIndexes();
         UpdateStatus();
     }
 
-    public void UpdateInverIndexes()
+    public void UpdateInvertIndexes()
     {
         invertIndexes = new int[indexes.Length];
         for (int k = 0; k < indexes.Length; k++)

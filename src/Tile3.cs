@@ -133,12 +133,12 @@ public class Tile3 : MonoBehaviour
         grid.indexes[grid.indexes.Length - 1] = index;//indexes={0,1,2,3,4,5,6,7,8} 
         // This swaps two entries: the empty slot's entry takes this tile's old cell, and the entry
         // that held that cell takes the empty one. It reads invertIndexes before
-        // UpdateInverIndexes and index before it changes, so the order must stay.
+        // UpdateInvertIndexes and index before it changes, so the order must stay.
         grid.indexes[grid.invertIndexes[index]] = emptySpace;//indexes={0,1,2,3,4,5,6,7,8} length =9, 
         //8번째에는 index값이 저장되어있고, 8이 저장되어있던 값은
         //invertIndex에서 원래 index값을 찾아서 원래 index값이 있었던 rotation위치에 저장됨.
 
-        grid.UpdateInverIndexes();
+        grid.UpdateInvertIndexes();
 
         //tile이 움직인 방향에 따라 index를 바꿔줌. 좌우는 ±1, 상하는 ∓3.
         index += (int)moveable.x - 3 * (int)moveable.y;

@@ -135,7 +135,7 @@ public class TileChallenge : MonoBehaviour
         //마지막 칸에는 index값이 저장되어있고, empty space가 저장되어있던 값은
         //invertIndex에서 원래 index값을 찾아서 원래 index값이 있었던 rotation위치에 저장됨.
 
-        grid.UpdateInverIndexes();
+        grid.UpdateInvertIndexes();
 
         //tile이 움직인 방향에 따라 index를 바꿔줌. 좌우는 ±1, 상하는 ∓6.
         index += (int)moveable.x - 6 * (int)moveable.y;
