@@ -17,7 +17,7 @@ public class Loginout : MonoBehaviour
     /// <summary>
     /// Called by Authenticate. Only a successful sign-in moves on to the Intro scene.
     /// </summary>
-    private void ProcessAuthentiation(bool success)
+    private void ProcessAuthentication(bool success)
     {
         if (success)
         {
@@ -30,7 +30,7 @@ public class Loginout : MonoBehaviour
         }
     }
 
-    private void AuthonicatePlayer()
+    private void AuthenticatePlayer()
     {
         PlayGamesPlatform.DebugLogEnabled = true;
         // Activate makes Play Games the Social.Active platform, which the cast in LogOut relies
@@ -39,7 +39,7 @@ public class Loginout : MonoBehaviour
         // If the player is already signed in, no callback runs, so Intro is not loaded from here.
         if(!Social.localUser.authenticated)
         {
-            Social.Active.localUser.Authenticate(ProcessAuthentiation);
+            Social.Active.localUser.Authenticate(ProcessAuthentication);
             Debug.Log("Login Process ...");
         }
     }
@@ -47,7 +47,7 @@ public class Loginout : MonoBehaviour
     // Start is called before the first frame update
     private void Start()
     {
-        AuthonicatePlayer();
+        AuthenticatePlayer();
     }
 
     // Update is called once per frame
