@@ -141,7 +141,7 @@ public class Tile3 : MonoBehaviour
         grid.UpdateInvertIndexes();
 
         //tile이 움직인 방향에 따라 index를 바꿔줌. 좌우는 ±1, 상하는 ∓3.
-        index += (int)moveable.x - 3 * (int)moveable.y;
+        index += (int)moveable.x - Constants3.GRID_SIZE * (int)moveable.y;
         // By here index points at the new cell with a row width of 3: index 4 moving up becomes 1,
         // moving right becomes 5. The grid refresh comes only after indexes and invertIndexes
         // agree.

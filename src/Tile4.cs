@@ -136,7 +136,7 @@ public class Tile4 : MonoBehaviour
         grid.UpdateInvertIndexes();
 
         //tile이 움직인 방향에 따라 index를 바꿔줌. 좌우는 ±1, 상하는 ∓4.
-        index += (int)moveable.x - 4 * (int)moveable.y;
+        index += (int)moveable.x - Constants4.GRID_SIZE * (int)moveable.y;
         // index now uses a row width of 4: index 5 moving up becomes 1, moving right becomes 6.
         // The grid is refreshed only after both index arrays agree.
         grid.UpdateStatus();//tile은 GameObject, rotation updating하는 것이라서 그에 대한 정보를 Grid4에 정의함. 

@@ -138,7 +138,7 @@ public class TileChallenge : MonoBehaviour
         grid.UpdateInvertIndexes();
 
         //tile이 움직인 방향에 따라 index를 바꿔줌. 좌우는 ±1, 상하는 ∓6.
-        index += (int)moveable.x - 6 * (int)moveable.y;
+        index += (int)moveable.x - Constants5.GRID_SIZE * (int)moveable.y;
         // index now uses a row width of 6: index 14 moving up becomes 8, moving right becomes 15.
         // The grid is refreshed only after the index arrays agree.
         grid.UpdateStatus();//tile은 GameObject, rotation updating하는 것이라서 그에 대한 정보를 GridChallenge에 정의함. 
