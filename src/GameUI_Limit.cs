@@ -112,9 +112,6 @@ public class GameUI_Limit : MonoBehaviour
 
     public void OnResume()
     {
-        if (GameManager.GetInstance().isStarted)
-        {
-        }
         PausePanel.SetActive(false);
         hintpannel.SetActive(false);
         GameManager.GetInstance().Resume();
